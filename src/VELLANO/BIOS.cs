@@ -1,0 +1,30 @@
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+
+namespace VELLANO
+{
+	[DataContract(Name = "BIOS")]
+	public class BIOS : IDeviceInfo
+	{
+		[DataMember(Name = "ReleaseDate")]
+		public string ReleaseDate { get; set; }
+
+		[DataMember(Name = "Manufacturer")]
+		public string Manufacturer { get; set; }
+
+		[DataMember(Name = "SerialNumber")]
+		public string SerialNumber { get; set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static BIOS[] FindAll()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BIOS()
+		{
+		}
+	}
+}
