@@ -16,6 +16,9 @@ namespace VELLANO
 		[DataMember(Name = "SerialNumber")]
 		public string SerialNumber { get; set; }
 
+		[DataMember(Name = "Version")]
+		public string Version { get; set; }
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static BIOS[] FindAll()
 		{

@@ -90,7 +90,7 @@ namespace VELLANO
 						licenseResult = new LicenseResult
 						{
 							Raw = text,
-							Status = LicenseStatus.Active
+							Status = LicenseStatus.Valid
 						};
 					}
 					return licenseResult;

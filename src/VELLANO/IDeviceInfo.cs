@@ -1,0 +1,6 @@
+namespace VELLANO
+{
+	public interface IDeviceInfo
+	{
+	}
+}

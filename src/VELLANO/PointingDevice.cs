@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+
+namespace VELLANO
+{
+	[DataContract(Name = "PointingDevice")]
+	public class PointingDevice : IDeviceInfo
+	{
+		[DataMember(Name = "Name")]
+		public string Name { get; set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static PointingDevice[] FindAll()
+		{
+			return null;
+		}
+	}
+}
