@@ -22,7 +22,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static BIOS[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<BIOS>.FindAllDevice("SELECT ReleaseDate,Manufacturer,SerialNumber,Version From Win32_BIOS");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static BaseBoard[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<BaseBoard>.FindAllDevice("SELECT Product,Manufacturer,SerialNumber From Win32_BaseBoard");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ComputerSystem[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<ComputerSystem>.FindAllDevice("SELECT Model,PCSystemType,SystemFamily,Manufacturer,HypervisorPresent From Win32_ComputerSystem");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ComputerSystemProduct[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<ComputerSystemProduct>.FindAllDevice("SELECT Name,Vendor,IdentifyingNumber From Win32_ComputerSystemProduct");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

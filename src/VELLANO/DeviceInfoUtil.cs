@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Management;
 using System.Runtime.CompilerServices;
 
@@ -11,13 +12,19 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static T[] FindAllDevice(string query, Func<ManagementObject, T> findDeviceFunc)
 		{
-			return null;
+			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(query);
+			List<T> list = new List<T>();
+			foreach (ManagementObject managementObject in managementObjectSearcher.Get())
+			{
+				list.Add(findDeviceFunc(managementObject));
+			}
+			return list.ToArray();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static T[] FindAllDevice(string query)
 		{
-			return null;
+			return DeviceInfoUtil<T>.FindAllDevice(query, DeviceInfoUtil<T>.FillDeviceInfo);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,3 +1,4 @@
+using System;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
@@ -22,13 +23,19 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DiskDrive[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<DiskDrive>.FindAllDevice("SELECT Caption,Model,SerialNumber,Size From Win32_DiskDrive", DiskDrive.FromManagementObject);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static DiskDrive FromManagementObject(ManagementObject o)
 		{
-			return null;
+			return new DiskDrive
+			{
+				Caption = Convert.ToString(o["Caption"]),
+				Model = Convert.ToString(o["Model"]),
+				SerialNumber = Convert.ToString(o["SerialNumber"]),
+				Size = Convert.ToString(o["Size"])
+			};
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

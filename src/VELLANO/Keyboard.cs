@@ -31,7 +31,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Keyboard[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<Keyboard>.FindAllDevice("SELECT Caption,Description,DeviceID,Layout,Name,NumberOfFunctionKeys,PNPDeviceID From Win32_Keyboard");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

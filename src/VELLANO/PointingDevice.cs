@@ -12,7 +12,7 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static PointingDevice[] FindAll()
 		{
-			return null;
+			return DeviceInfoUtil<PointingDevice>.FindAllDevice("SELECT Name From Win32_PointingDevice");
 		}
 	}
 }
