@@ -12,11 +12,13 @@ namespace VELLANO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static T[] FindAllDevice(string query, Func<ManagementObject, T> findDeviceFunc)
 		{
-			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(query);
+			using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(query);
+			using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
 			List<T> list = new List<T>();
-			foreach (ManagementObject managementObject in managementObjectSearcher.Get())
+			foreach (ManagementObject managementObject in managementObjectCollection)
 			{
 				list.Add(findDeviceFunc(managementObject));
+				managementObject.Dispose();
 			}
 			return list.ToArray();
 		}

@@ -34,9 +34,10 @@ namespace VELLANO
 
 		public static Processor[] FindAll()
 		{
-			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,PartNumber,ProcessorId,SerialNumber,UniqueID,Caption,Description,NumberOfCores From Win32_Processor");
+			using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,PartNumber,ProcessorId,SerialNumber,UniqueID,Caption,Description,NumberOfCores From Win32_Processor");
+			using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
 			List<Processor> list = new List<Processor>();
-			foreach (ManagementBaseObject managementObject in managementObjectSearcher.Get())
+			foreach (ManagementBaseObject managementObject in managementObjectCollection)
 			{
 				list.Add(new Processor
 				{
@@ -49,6 +50,7 @@ namespace VELLANO
 					Description = Convert.ToString(managementObject["Description"]),
 					NumberOfCores = Convert.ToString(managementObject["NumberOfCores"])
 				});
+				managementObject.Dispose();
 			}
 			return list.ToArray();
 		}

@@ -25,9 +25,10 @@ namespace VELLANO
 
 		public static SoundDevice[] FindAll()
 		{
-			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,Manufacturer,Caption,Description,ProductName From Win32_SoundDevice");
+			using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,Manufacturer,Caption,Description,ProductName From Win32_SoundDevice");
+			using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
 			List<SoundDevice> list = new List<SoundDevice>();
-			foreach (ManagementBaseObject managementObject in managementObjectSearcher.Get())
+			foreach (ManagementBaseObject managementObject in managementObjectCollection)
 			{
 				list.Add(new SoundDevice
 				{
@@ -37,6 +38,7 @@ namespace VELLANO
 					Description = Convert.ToString(managementObject["Description"]),
 					ProductName = Convert.ToString(managementObject["ProductName"])
 				});
+				managementObject.Dispose();
 			}
 			return list.ToArray();
 		}

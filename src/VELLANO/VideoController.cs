@@ -28,9 +28,10 @@ namespace VELLANO
 
 		public static VideoController[] FindAll()
 		{
-			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,AdapterCompatibility,Caption,Description,VideoProcessor,AdapterDACType From Win32_VideoController");
+			using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Name,AdapterCompatibility,Caption,Description,VideoProcessor,AdapterDACType From Win32_VideoController");
+			using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
 			List<VideoController> list = new List<VideoController>();
-			foreach (ManagementBaseObject managementObject in managementObjectSearcher.Get())
+			foreach (ManagementBaseObject managementObject in managementObjectCollection)
 			{
 				list.Add(new VideoController
 				{
@@ -41,6 +42,7 @@ namespace VELLANO
 					VideoProcessor = Convert.ToString(managementObject["VideoProcessor"]),
 					AdapterDACType = Convert.ToString(managementObject["AdapterDACType"])
 				});
+				managementObject.Dispose();
 			}
 			return list.ToArray();
 		}

@@ -55,15 +55,17 @@ namespace VELLANO
 		{
 			get
 			{
-				ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Manufacturer,Model From Win32_ComputerSystem");
+				using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Manufacturer,Model From Win32_ComputerSystem");
+				using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
 				List<VirtualMachine> list = new List<VirtualMachine>();
-				foreach (ManagementBaseObject managementObject in managementObjectSearcher.Get())
+				foreach (ManagementBaseObject managementObject in managementObjectCollection)
 				{
 					list.Add(new VirtualMachine
 					{
 						Manufacturer = Convert.ToString(managementObject["Manufacturer"]),
 						Model = Convert.ToString(managementObject["Model"])
 					});
+					managementObject.Dispose();
 				}
 				return list.Any((VirtualMachine x) => x.Manufacturer.ContainsText("Microsoft", StringComparison.InvariantCultureIgnoreCase) && x.Model.ContainsText("Virtual Machine", StringComparison.InvariantCultureIgnoreCase));
 			}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace System.Management
 {
-	public class ManagementBaseObject
+	public class ManagementBaseObject : IDisposable
 	{
 		private readonly Dictionary<string, string> properties;
 
@@ -23,6 +23,11 @@ namespace System.Management
 				}
 				return value;
 			}
+		}
+
+		// The stand-in holds no handle: there is nothing to release.
+		public void Dispose()
+		{
 		}
 	}
 }

@@ -9,7 +9,7 @@ using System.Xml.Linq;
 
 namespace System.Management
 {
-	public class ManagementObjectSearcher
+	public class ManagementObjectSearcher : IDisposable
 	{
 		private readonly string query;
 
@@ -18,7 +18,7 @@ namespace System.Management
 			this.query = query;
 		}
 
-		public ManagementObject[] Get()
+		public ManagementObjectCollection Get()
 		{
 			Match match = Regex.Match(this.query, @"^\s*SELECT\s+(.+?)\s+FROM\s+(\w+)\s*$", RegexOptions.IgnoreCase);
 			if (!match.Success)
@@ -28,7 +28,7 @@ namespace System.Management
 			string path = Environment.GetEnvironmentVariable("WMI_REPOSITORY");
 			if (string.IsNullOrEmpty(path))
 			{
-				return new ManagementObject[0];
+				return new ManagementObjectCollection(new ManagementObject[0]);
 			}
 			string[] names = match.Groups[1].Value.Split(',').Select((string name) => name.Trim()).ToArray();
 			string className = match.Groups[2].Value;
@@ -46,7 +46,12 @@ namespace System.Management
 					list.Add(new ManagementObject(properties));
 				}
 			}
-			return list.ToArray();
+			return new ManagementObjectCollection(list.ToArray());
+		}
+
+		// The stand-in holds no handle: there is nothing to release.
+		public void Dispose()
+		{
 		}
 	}
 }
