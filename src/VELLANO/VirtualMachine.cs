@@ -27,13 +27,13 @@ namespace VELLANO
 		{
 			get
 			{
-				DiskDrive[] array = DiskDrive.FindAll();
-				if (array.Length != 0 && array.Any((DiskDrive x) => x.Model.ContainsText("QEMU", StringComparison.InvariantCultureIgnoreCase)))
+				DiskDrive[] diskDrives = DiskDrive.FindAll();
+				if (diskDrives.Length != 0 && diskDrives.Any((DiskDrive x) => x.Model.ContainsText("QEMU", StringComparison.InvariantCultureIgnoreCase)))
 				{
 					return true;
 				}
-				BIOS[] array2 = BIOS.FindAll();
-				return array2.Length != 0 && array2.Any((BIOS x) => x.Version.ContainsText("QEMU", StringComparison.InvariantCultureIgnoreCase));
+				BIOS[] bioses = BIOS.FindAll();
+				return bioses.Length != 0 && bioses.Any((BIOS x) => x.Version.ContainsText("QEMU", StringComparison.InvariantCultureIgnoreCase));
 			}
 		}
 
@@ -41,13 +41,13 @@ namespace VELLANO
 		{
 			get
 			{
-				PointingDevice[] array = PointingDevice.FindAll();
-				if (array != null && array.Any((PointingDevice x) => x.Name.ContainsText("VMware", StringComparison.InvariantCultureIgnoreCase)))
+				PointingDevice[] pointingDevices = PointingDevice.FindAll();
+				if (pointingDevices != null && pointingDevices.Any((PointingDevice x) => x.Name.ContainsText("VMware", StringComparison.InvariantCultureIgnoreCase)))
 				{
 					return true;
 				}
-				DiskDrive[] array2 = DiskDrive.FindAll();
-				return array2.Length != 0 && array2.Any((DiskDrive x) => x.Model.ContainsText("VMware", StringComparison.InvariantCultureIgnoreCase));
+				DiskDrive[] diskDrives = DiskDrive.FindAll();
+				return diskDrives.Length != 0 && diskDrives.Any((DiskDrive x) => x.Model.ContainsText("VMware", StringComparison.InvariantCultureIgnoreCase));
 			}
 		}
 
@@ -75,13 +75,13 @@ namespace VELLANO
 		{
 			get
 			{
-				BIOS[] array = BIOS.FindAll();
-				if (array.Length != 0 && array.Any((BIOS x) => x.Version.ContainsText("VBOX", StringComparison.InvariantCultureIgnoreCase)))
+				BIOS[] bioses = BIOS.FindAll();
+				if (bioses.Length != 0 && bioses.Any((BIOS x) => x.Version.ContainsText("VBOX", StringComparison.InvariantCultureIgnoreCase)))
 				{
 					return true;
 				}
-				DiskDrive[] array2 = DiskDrive.FindAll();
-				return array2.Length != 0 && array2.Any((DiskDrive x) => x.Model.ContainsText("VBOX", StringComparison.InvariantCultureIgnoreCase));
+				DiskDrive[] diskDrives = DiskDrive.FindAll();
+				return diskDrives.Length != 0 && diskDrives.Any((DiskDrive x) => x.Model.ContainsText("VBOX", StringComparison.InvariantCultureIgnoreCase));
 			}
 		}
 	}
