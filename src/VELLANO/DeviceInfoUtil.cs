@@ -33,7 +33,7 @@ namespace VELLANO
 		public static T FillDeviceInfo(ManagementObject managementObject)
 		{
 			T result = new T();
-			IDeviceInfo deviceInfo = result as IDeviceInfo;
+			IDeviceInfo deviceInfo = result;
 			if (deviceInfo == null)
 			{
 				throw new InvalidCastException("아이템을 IDeviceInfo로 형변환할 수 없습니다");
